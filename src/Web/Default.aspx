@@ -1,0 +1,2 @@
+<%@ Page %>
+<%= Session["User"] %> <a href="global_logoff.aspx">Log off</a>

@@ -1,0 +1,2 @@
+<%@ Control %>
+Not logged in.
