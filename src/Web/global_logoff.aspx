@@ -1,0 +1,2 @@
+<%@ Page Src="global_logoff.aspx.cs" Inherits="global_logoff" %>
+Logged off.
