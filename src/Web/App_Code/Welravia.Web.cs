@@ -42,10 +42,10 @@ namespace Welravia.Web.Base
 
         public void LoginFromCookies(bool redirect)
         {
-            string User = Request.Cookies["User"]?.Value;
-            if (FormsAuthentication.Authenticate(User, Request.Cookies["Password"]?.Value))
+            string user = Request.Cookies["User"]?.Value;
+            if (FormsAuthentication.Authenticate(user, Request.Cookies["Password"]?.Value))
             {
-                Session["User"] = User;
+                Session["User"] = user;
                 if (redirect)
                     GoToHome();
             }
